@@ -1,0 +1,5 @@
+namespace OEMConfigurator {
+	public class WebFile {
+		public string Filename { get; set; }
+	}
+}
